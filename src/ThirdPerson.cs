@@ -1,0 +1,81 @@
+using UnityEngine;
+
+public class ThirdPerson : MonoBehaviour
+{
+	public Animator person;
+	public float moveSpeed = 13.0f;
+	public float runSpeed = 15.0f;
+	public float turnSpeed = 20.0f;
+	public AudioClip BtnSound;
+	public EasyJoystick Move;
+
+	private float h;
+	private float v;
+
+	public GameObject[] ride;
+	public static int slideCount;
+	public GameObject SlideBtn;
+	public static int a=0;
+
+	public GameObject canvas;
+	public GameObject cam;
+
+
+	
+	void Start ()
+	{
+
+		canvas.transform.parent.transform.rotation = cam.transform.rotation;
+		SlideBtn.SetActive(false);
+		slideCount=0;
+	}
+
+	void OnTriggerStay(Collider collider)
+	{
+		// Ride tags are numbered from 1 ("Ride1", "Ride2", ...) while the ride array starts at 0,
+		// so tag "Ride3" selects ride[2].
+		for(int i=1;i<=ride.Length;i++)
+		{
+			if (collider.gameObject.CompareTag ("Ride"+i))
+			{
+				// The index is static, so the last matching trigger wins, and SlidePress spawns
+				// from it.
+				a=i-1;
+				SlideBtn.SetActive(true);
+			}
+		}
+		
+	}
+	
+	
+	void OnTriggerExit(Collider collider)
+	{
+		for(int i=1;i<=ride.Length-1;i++)
+		{
+			if (collider.gameObject.CompareTag ("Ride"+i))
+			{
+				SlideBtn.SetActive(false);
+				a=0;
+			}
+		}
+	}
+	
+	public void SlidePress()
+	{
+		GetComponent<AudioSource>().clip = BtnSound;
+		if (!GetComponent<AudioSource>().isPlaying)
+		{
+			GetComponent<AudioSource>().Play ();
+		}
+		
+		// Only one ride is spawned per scene load; Start resets slideCount to 0.
+		if (slideCount == 0)
+		{
+
+			GameObject ride1 = Instantiate(ride[a], new Vector3(0,0,0),Quaternion.Euler(0,0,0)) as GameObject;
+			ride1.SetActive(true);
+			SlideBtn.SetActive(false);
+			slideCount = 1;
+		}
+	}
+}
