@@ -50,7 +50,7 @@ public class ThirdPerson : MonoBehaviour
 	
 	void OnTriggerExit(Collider collider)
 	{
-		for(int i=1;i<=ride.Length-1;i++)
+		for(int i=1;i<=ride.Length;i++)
 		{
 			if (collider.gameObject.CompareTag ("Ride"+i))
 			{

@@ -24,11 +24,11 @@ public class LevelTests
 	[Fact]
 	public void RideZone()
 	{
-		Zone("OnTriggerStay", "Ride2");
+		Zone("OnTriggerStay", "Ride3");
 		Zone("OnTriggerStay", "Ride4");
-		Assert.Equal(1, ThirdPerson.a);
+		Assert.Equal(2, ThirdPerson.a);
 		Assert.True(player.SlideBtn.activeSelf);
-		Zone("OnTriggerExit", "Ride2");
+		Zone("OnTriggerExit", "Ride3");
 		Assert.False(player.SlideBtn.activeSelf);
 		Assert.Equal(0, ThirdPerson.a);
 	}
