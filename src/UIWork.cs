@@ -63,6 +63,7 @@ public class UIWork : MonoBehaviour
 		}
 		PauseBtn.SetActive (false);
 		PauseMenu.SetActive (true);
+		Time.timeScale = 0;
 	}
 
 	public void Resume()

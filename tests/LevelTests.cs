@@ -63,6 +63,7 @@ public class LevelTests
 		Frame("Jump");
 		Assert.False(ui.PauseBtn.activeSelf);
 		Assert.True(ui.PauseMenu.activeSelf);
+		Assert.Equal(0, Time.timeScale);
 		ui.Resume();
 		Assert.True(ui.PauseBtn.activeSelf);
 		Assert.False(ui.PauseMenu.activeSelf);
