@@ -15,7 +15,7 @@ public class ThirdPerson : MonoBehaviour
 	public GameObject[] ride;
 	public static int slideCount;
 	public GameObject SlideBtn;
-	public static int a=0;
+	public static int rideIndex=0;
 
 	public GameObject canvas;
 	public GameObject cam;
@@ -40,7 +40,7 @@ public class ThirdPerson : MonoBehaviour
 			{
 				// The index is static, so the last matching trigger wins, and SlidePress spawns
 				// from it.
-				a=i-1;
+				rideIndex=i-1;
 				SlideBtn.SetActive(true);
 			}
 		}
@@ -55,7 +55,7 @@ public class ThirdPerson : MonoBehaviour
 			if (collider.gameObject.CompareTag ("Ride"+i))
 			{
 				SlideBtn.SetActive(false);
-				a=0;
+				rideIndex=0;
 			}
 		}
 	}
@@ -72,7 +72,7 @@ public class ThirdPerson : MonoBehaviour
 		if (slideCount == 0)
 		{
 
-			GameObject ride1 = Instantiate(ride[a], new Vector3(0,0,0),Quaternion.Euler(0,0,0)) as GameObject;
+			GameObject ride1 = Instantiate(ride[rideIndex], new Vector3(0,0,0),Quaternion.Euler(0,0,0)) as GameObject;
 			ride1.SetActive(true);
 			SlideBtn.SetActive(false);
 			slideCount = 1;

@@ -26,11 +26,11 @@ public class LevelTests
 	{
 		Zone("OnTriggerStay", "Ride3");
 		Zone("OnTriggerStay", "Ride4");
-		Assert.Equal(2, ThirdPerson.a);
+		Assert.Equal(2, ThirdPerson.rideIndex);
 		Assert.True(player.SlideBtn.activeSelf);
 		Zone("OnTriggerExit", "Ride3");
 		Assert.False(player.SlideBtn.activeSelf);
-		Assert.Equal(0, ThirdPerson.a);
+		Assert.Equal(0, ThirdPerson.rideIndex);
 	}
 
 	[Fact]
