@@ -25,7 +25,7 @@ public class ThirdPerson : MonoBehaviour
 	void Start ()
 	{
 
-		canvas.transform.parent.transform.rotation = cam.transform.rotation;
+		canvas.transform.parent.rotation = cam.transform.rotation;
 		SlideBtn.SetActive(false);
 		slideCount=0;
 	}
