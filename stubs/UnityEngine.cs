@@ -112,9 +112,7 @@ namespace UnityEngine
 
 	public struct Vector3
 	{
-		public Vector3(float x, float y, float z)
-		{
-		}
+		public static Vector3 zero;
 	}
 
 	public struct Quaternion
