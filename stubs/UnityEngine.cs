@@ -8,9 +8,9 @@ namespace UnityEngine
 	{
 		public string name;
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			return new GameObject(original.name + "(Clone)");
+			return new GameObject(original.name + "(Clone)") as T;
 		}
 	}
 
