@@ -72,8 +72,8 @@ public class ThirdPerson : MonoBehaviour
 		if (slideCount == 0)
 		{
 
-			GameObject ride1 = Instantiate(ride[rideIndex], Vector3.zero,Quaternion.Euler(0,0,0));
-			ride1.SetActive(true);
+			GameObject newRide = Instantiate(ride[rideIndex], Vector3.zero,Quaternion.Euler(0,0,0));
+			newRide.SetActive(true);
 			SlideBtn.SetActive(false);
 			slideCount = 1;
 		}
