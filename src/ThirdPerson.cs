@@ -72,7 +72,7 @@ public class ThirdPerson : MonoBehaviour
 		if (slideCount == 0)
 		{
 
-			GameObject newRide = Instantiate(ride[rideIndex], Vector3.zero,Quaternion.Euler(0,0,0));
+			GameObject newRide = Instantiate(ride[rideIndex], Vector3.zero,Quaternion.identity);
 			newRide.SetActive(true);
 			SlideBtn.SetActive(false);
 			slideCount = 1;

@@ -118,6 +118,7 @@ namespace UnityEngine
 	public struct Quaternion
 	{
 		public float x, y, z;
+		public static Quaternion identity;
 
 		public static Quaternion Euler(float x, float y, float z)
 		{
